@@ -1,0 +1,5 @@
+public class GlobalVariables {
+
+    public static bool fullGameOwned;
+    public static bool removeAdsOwned;
+}

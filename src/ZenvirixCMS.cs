@@ -1,0 +1,4 @@
+public class ZenvirixCMS {
+
+    public static bool bannerVisible;
+}
