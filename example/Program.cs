@@ -10,7 +10,7 @@ public class Program
     public static void Main()
     {
         ZenvirixBanner banner = Banner(new[] { "Pool Party", "Ice Cream Shop", "Pet Hospital" },
-            new[] { "https://play.google.com/store/apps/details?id=com.example.pool", "https://example.com/icecream", "https://play.google.com/store/apps/details?id=com.example.pets" });
+            new[] { "https://play.google.com/store/apps/details?id=com.pool", "https://example.com/ice", "https://play.google.com/store/apps/details?id=com.pets" });
         for (float time = 0; time <= 45; time += banner.timePeriodOfChange)
         {
             Console.WriteLine(time + " s: " + GameObject.Find("ZenvirixBanner/AnimationHolder/Text").GetComponent<Text>().text);

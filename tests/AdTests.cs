@@ -14,9 +14,10 @@ public class AdTests
         AdView adView = new AdView();
         InterstitialAd interstitialAd = new InterstitialAd();
         NativeAd nativeAd = new NativeAd();
-        adView.AdViewWillLogImpression = () => calls.Add("AdView " + (Environment.CurrentManagedThreadId == thread));
-        interstitialAd.InterstitialAdWillLogImpression = () => calls.Add("InterstitialAd " + (Environment.CurrentManagedThreadId == thread));
-        nativeAd.NativeAdWillLogImpression = () => calls.Add("NativeAd " + (Environment.CurrentManagedThreadId == thread));
+        Action Record(string ad) => () => calls.Add(ad + (Environment.CurrentManagedThreadId == thread));
+        adView.AdViewWillLogImpression = Record("AdView ");
+        interstitialAd.InterstitialAdWillLogImpression = Record("InterstitialAd ");
+        nativeAd.NativeAdWillLogImpression = Record("NativeAd ");
         com.facebook.ads.Ad.LogImpressions();
         Assert.Empty(calls);
         MonoBehaviour.StepFrame(0);

@@ -7,7 +7,7 @@ using Xunit;
 public class BannerTests : IDisposable
 {
     private string[] names = { "Pool", "Ice", "Pet" };
-    private string[] links = { "https://play.google.com/store/apps/details?id=com.pool", "https://example.com/ice", "https://example.com/pet" };
+    private string[] links = { "https://x.com/details?id=com.pool", "https://example.com/ice", "https://example.com/pet" };
     private ZenvirixBanner banner;
 
     public void Dispose()

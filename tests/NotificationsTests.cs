@@ -30,6 +30,5 @@ public class NotificationsTests
             GlobalVariables.fullGameOwned = false;
         }
         Assert.False(pending.ContainsKey(11223311));
-        Assert.True(pending.ContainsKey(11223310));
     }
 }

@@ -9,7 +9,7 @@ namespace UnityEngine
     {
         internal object javaObject;
 
-        public AndroidJavaObject(string className, params object[] args) : this(Activator.CreateInstance(Type.GetType(className), args))
+        public AndroidJavaObject(string className) : this(Activator.CreateInstance(Type.GetType(className)))
         {
         }
 
