@@ -43,14 +43,14 @@ public class NotificationsManager : MonoBehaviour {
         else
         {
             // Owning the full game cancels the offer without rescheduling it; on Sunday without
-            // the purchase the offer is replaced with one 7 days out.
+            // the purchase the offer is replaced with one 6 days out, on Saturday.
             if (System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday || GlobalVariables.fullGameOwned)
             {
                 CancelNottificationWithID(11223311);
 
                 if (!GlobalVariables.fullGameOwned)
                 {
-                    SetNottification(7 * 24 * 60 * 60, "Summer Vacation Doctor: Crazy Pool Party", "Amazing offer – unlock all patients and tools at a lower price!", 11223311);
+                    SetNottification(6 * 24 * 60 * 60, "Summer Vacation Doctor: Crazy Pool Party", "Amazing offer – unlock all patients and tools at a lower price!", 11223311);
                 }
             }
             // Cancelling before setting keeps one daily reminder under id 11223310, pushed 24

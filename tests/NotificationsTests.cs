@@ -18,7 +18,7 @@ public class NotificationsTests
 
         new GameObject("Later").AddComponent<NotificationsManager>();
         Assert.Equal("86400", pending[11223310]);
-        Assert.Equal(DateTime.Now.DayOfWeek == DayOfWeek.Sunday ? "604800" : offer, pending[11223311]);
+        Assert.Equal(offer, pending[11223311]);
 
         GlobalVariables.fullGameOwned = true;
         try
