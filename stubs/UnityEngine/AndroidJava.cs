@@ -30,7 +30,7 @@ namespace UnityEngine
 
     public class AndroidJavaClass : AndroidJavaObject
     {
-        public AndroidJavaClass(string className) : base((object)Type.GetType(className))
+        public AndroidJavaClass(string className) : base(Type.GetType(className))
         {
         }
 
